@@ -15,7 +15,7 @@ public class SnakeAnim : MonoBehaviour {
 	
 
 	void Update () {
-
+		DancingSnake();
 	}
 
 	/// <summary>

@@ -32,6 +32,7 @@ public class StartNetwork : MonoBehaviour {
         PlayGamesPlatform.InitializeInstance(config);
         PlayGamesPlatform.DebugLogEnabled = true; // debug output PLEASE!
         PlayGamesPlatform.Activate();
+        PlayGamesPlatform.Instance.RegisterInvitationDelegate(OnInvitationReceived);
         netpanel.SetActive(true);
         ctcall = GameObject.Find("BoardpointsGroup").GetComponent<ChangeTurn>();
         adcall = GameObject.Find("NetconnectScript").GetComponent<admob>();

@@ -62,7 +62,8 @@ public class UI_script : MonoBehaviour {
 
 		/// <summary>
 		/// Each call adds score and requests a new interstitial. In mode 0 only a win by player 0
-		/// scores, while mode 1 adds 800 whoever wins.
+		/// scores and reports to Play Games, while mode 1 adds 800 whoever wins
+		/// and reports the multi score to the network leaderboard and achievements.
 		/// </summary>
 		public void Wincheck()
 			{
@@ -80,6 +81,8 @@ public class UI_script : MonoBehaviour {
 					else if(MainMenuScript.game_mode == 1)
 					{
 						MainMenuScript.multi_score += 800;
+						lacall.AchiveUpdateNW();
+						lacall.leaderUpdatedNW();
 						inadcall.RequestInterstitial ();
 					}
 			

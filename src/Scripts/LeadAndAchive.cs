@@ -39,7 +39,7 @@ namespace Scripts
         }
         public void leaderUpdatedNW()
         {
-            Social.ReportScore(MainMenuScript.solo_score, "YOUR_LEADERBOARD_ID_2", (bool success) =>
+            Social.ReportScore(MainMenuScript.multi_score, "YOUR_LEADERBOARD_ID_2", (bool success) =>
            {
            });
         }
