@@ -17,7 +17,7 @@ public static class Scenes
     };
 
     // Ladder tops (square numbers) for the feet on board points 15, 18, 29, 40, 51, 62, 64, 73, 78, 86.
-    public static readonly int[] LadderTops = { 37, 39, 50, 60, 70, 81, 85, 93, 100, 107 };
+    static readonly int[] LadderTops = { 37, 39, 50, 60, 70, 81, 85, 93, 100, 107 };
 
     public static void Register()
     {

@@ -90,4 +90,18 @@ public abstract class Play : IDisposable
         DiceRoll.rollcomp = true;
         Engine.Frame();
     }
+
+    /// <summary>The player's token stands on board point 125 and rolls onto the last square.</summary>
+    protected static void Finish(int player)
+    {
+        SetandGetcurpos.w_player = player;
+        Place(player, 125);
+        Roll(2, 2);
+        Engine.Run(10f);
+    }
+
+    protected static bool Reached(string panel)
+    {
+        return (Object("panobj").transform.position - Object(panel).transform.position).magnitude < 0.01f;
+    }
 }

@@ -13,9 +13,7 @@ public class PlayGamesAdsShareTests : Play
         MainMenuScript.solo_score = 600;
         Load("PlayGround");
         Do("wait 1.1");
-        Place(0, 125);
-        Roll(2, 2);
-        Do("wait 8");
+        Finish(0);
         Assert.Equal(1300, MainMenuScript.solo_score);
         Assert.Equal(1300, Service.Scores["YOUR_LEADERBOARD_ID_1"]);
         Assert.Equal(100.0, Service.Achievements["YOUR_ACHIEVEMENT_ID_1"]);
@@ -34,7 +32,8 @@ public class PlayGamesAdsShareTests : Play
         Place(0, 125);
         NetworkDiceRoll.curDie = NetworkDiceRoll.curDie1 = 2;
         NetworkDiceRoll.rollcomp = true;
-        Do("wait 8");
+        Do("wait 10");
+        Assert.True(Reached("winpanelNB"));
         Assert.Equal(1300, MainMenuScript.multi_score);
         Assert.Equal(1300, Service.Scores["YOUR_LEADERBOARD_ID_2"]);
         Assert.Equal(100.0, Service.Achievements["YOUR_ACHIEVEMENT_ID_6"]);

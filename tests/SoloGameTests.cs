@@ -146,22 +146,17 @@ public class SoloGameTests : Play
     public void LandingOnTheLastSquareWinsScoresOnlyThePlayersWinAndEndsTheTurns()
     {
         Load("PlayGround");
-        Place(0, 125);
-        Roll(2, 2);
-        Do("wait 10");
+        Finish(0);
         Assert.Equal(131, Square("ComPlayer"));
-        Assert.InRange((Object("panobj").transform.position - Object("pobj").transform.position).magnitude, 0f, 0.01f);
+        Assert.True(Reached("pobj"));
         Assert.Equal(500, MainMenuScript.solo_score);
         Assert.Equal(0, SetandGetcurpos.w_player);
         Assert.Null(Shown("msg"));
         Assert.Equal(1, Output.Split("Ads: interstitial shown").Length - 1);
 
         Load("PlayGround");
-        SetandGetcurpos.w_player = 1;
-        Place(1, 125);
-        Roll(2, 2);
-        Do("wait 10");
-        Assert.InRange((Object("panobj").transform.position - Object("losspanel").transform.position).magnitude, 0f, 0.01f);
+        Finish(1);
+        Assert.True(Reached("losspanel"));
         Assert.Equal(500, MainMenuScript.solo_score);
         Assert.Equal(1, Output.Split("Play Games: score").Length - 1);
         Assert.Equal(2, Output.Split("Ads: interstitial shown").Length - 1);
