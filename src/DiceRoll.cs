@@ -120,9 +120,9 @@ public class DiceRoll : MonoBehaviour
                 if (totalt >= 2)
                 {
                     roll = false;
-                    curDie = Random.Range(0, 5);
+                    curDie = Random.Range(0, 6);
                     die.sprite = Dice[curDie];
-                    curDie1 = Random.Range(0, 5);
+                    curDie1 = Random.Range(0, 6);
                     die1.sprite = Dice1[curDie1];
                     move_enable = true;
                 }
@@ -185,9 +185,9 @@ public class DiceRoll : MonoBehaviour
                 if (totalt >= 2)
                 {
                     playerroll = false;
-                    curDie = Random.Range(0, 5);
+                    curDie = Random.Range(0, 6);
                     die.sprite = Dice[curDie];
-                    curDie1 = Random.Range(0, 5);
+                    curDie1 = Random.Range(0, 6);
                     die1.sprite = Dice1[curDie1];
                     move_enable = true;
                 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Scripts.Network;
 using UnityEngine;
@@ -16,11 +17,28 @@ public class NetworkGameTests : Play
     public void DiceMessageSetsTheOtherPhonesRollGoingUnlessADieIsOffTheFaces()
     {
         var room = new NetController();
-        room.OnRealTimeMessageReceived(true, "Player2", new byte[] { 1, 5, 2, 0 });
+        room.OnRealTimeMessageReceived(true, "Player2", new byte[] { 1, 6, 2, 0 });
         Assert.False(NetworkDiceRoll.playerroll);
-        room.OnRealTimeMessageReceived(true, "Player2", new byte[] { 1, 2, 3, 0 });
+        room.OnRealTimeMessageReceived(true, "Player2", new byte[] { 1, 5, 5, 0 });
         Assert.True(NetworkDiceRoll.playerroll && NetworkDiceRoll.exec);
-        Assert.Equal((2, 3), (NetworkSendandReceive.dicev1, NetworkSendandReceive.dicev2));
+        Assert.Equal((5, 5), (NetworkSendandReceive.dicev1, NetworkSendandReceive.dicev2));
+    }
+
+    [Fact]
+    public void TheLocalDiceComeToRestOnEachOfTheSixFaces()
+    {
+        NetworkScene();
+        var dice = Object("DicerollConfig").GetComponent<NetworkDiceRoll>();
+        var faces = new HashSet<int>();
+        for (int i = 0; i < 200; i++)
+        {
+            dice.totalt = 2f;
+            NetworkDiceRoll.roll = true;
+            Engine.Frame();
+            NetworkDiceRoll.move_enable = false;
+            faces.UnionWith(new[] { NetworkDiceRoll.curDie, NetworkDiceRoll.curDie1 });
+        }
+        Assert.Equal(Enumerable.Range(0, 6), faces.OrderBy(face => face));
     }
 
     [Fact]

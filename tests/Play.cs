@@ -82,7 +82,7 @@ public abstract class Play : IDisposable
             SetandGetcurpos.curpos = point + 1;
     }
 
-    /// <summary>The dice of the player whose turn it is come to rest on these faces (0..4).</summary>
+    /// <summary>The dice of the player whose turn it is come to rest on these faces (0..5).</summary>
     protected static void Roll(int die, int die1)
     {
         DiceRoll.curDie = die;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -59,7 +60,7 @@ public class SoloGameTests : Play
         Assert.Equal(faces, MovePlayer.my_curpos[0]);
         Assert.True(Object("ComPlayer").GetComponent<Animator>().GetInteger("whatani") > 0);
         RunUntil(() => SetandGetcurpos.move_p);
-        Assert.InRange(DiceRoll.curDie + DiceRoll.curDie1 + 2, 2, 10);
+        Assert.InRange(DiceRoll.curDie + DiceRoll.curDie1 + 2, 2, 12);
         faces = DiceRoll.curDie + DiceRoll.curDie1 + 2;
         RunUntil(() => Shown("msg") == "Your Turn");
         Assert.Equal(faces, Square("ComPlayer (1)"));
@@ -103,6 +104,24 @@ public class SoloGameTests : Play
         Load("PlayGround");
         Do("wait 0.5");
         Assert.NotEqual(new Vector3(0f, 0f, 0f), Object("snake17").transform.eulerAngles);
+    }
+
+    [Fact]
+    public void BothPlayersDiceComeToRestOnEachOfTheSixFaces()
+    {
+        Load("PlayGround");
+        var dice = Object("DicerollConfig").GetComponent<DiceRoll>();
+        var faces = new[] { new HashSet<int>(), new HashSet<int>() };
+        for (int i = 0; i < 400; i++)
+        {
+            SetandGetcurpos.w_player = i % 2;
+            dice.totalt = 2f;
+            DiceRoll.roll = DiceRoll.playerroll = true;
+            Engine.Frame();
+            DiceRoll.move_enable = false;
+            faces[i % 2].UnionWith(new[] { DiceRoll.curDie, DiceRoll.curDie1 });
+        }
+        Assert.All(faces, seen => Assert.Equal(Enumerable.Range(0, 6), seen.OrderBy(face => face)));
     }
 
     [Fact]

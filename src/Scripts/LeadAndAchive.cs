@@ -50,19 +50,19 @@ namespace Scripts
 
         public void AchiveUpdate()
         {
-            if (MainMenuScript.solo_score > 1000 && MainMenuScript.solo_score < 1999)
+            if (MainMenuScript.solo_score > 1000 && MainMenuScript.solo_score < 2000)
             {
                 Social.ReportProgress("YOUR_ACHIEVEMENT_ID_1", 100.0, (bool success) => { if (success == true) { MainMenuScript.solo_score += 200; } });
             }
-            else if (MainMenuScript.solo_score > 2000 && MainMenuScript.solo_score < 2999)
+            else if (MainMenuScript.solo_score >= 2000 && MainMenuScript.solo_score < 3000)
             {
                 Social.ReportProgress("YOUR_ACHIEVEMENT_ID_2", 100.0, (bool success) => { if (success == true) { MainMenuScript.solo_score += 300; } });
             }
-            else if (MainMenuScript.solo_score > 3000 && MainMenuScript.solo_score < 3999)
+            else if (MainMenuScript.solo_score >= 3000 && MainMenuScript.solo_score < 4000)
             {
                 Social.ReportProgress("YOUR_ACHIEVEMENT_ID_3", 100.0, (bool success) => { if (success == true) { MainMenuScript.solo_score += 400; } });
             }
-            else if (MainMenuScript.solo_score > 4000 && MainMenuScript.solo_score < 4999)
+            else if (MainMenuScript.solo_score >= 4000 && MainMenuScript.solo_score < 5000)
             {
                 Social.ReportProgress("YOUR_ACHIEVEMENT_ID_4", 100.0, (bool success) => { if (success == true) { MainMenuScript.solo_score += 500; } });
             }
@@ -73,19 +73,19 @@ namespace Scripts
         }
         public void AchiveUpdateNW()
         {
-            if (MainMenuScript.multi_score > 1000 && MainMenuScript.multi_score < 1999)
+            if (MainMenuScript.multi_score > 1000 && MainMenuScript.multi_score < 2000)
             {
                 Social.ReportProgress("YOUR_ACHIEVEMENT_ID_6", 100.0, (bool success) => { if (success == true) { MainMenuScript.multi_score += 200; } });
             }
-            else if (MainMenuScript.multi_score > 2000 && MainMenuScript.multi_score < 2999)
+            else if (MainMenuScript.multi_score >= 2000 && MainMenuScript.multi_score < 3000)
             {
                 Social.ReportProgress("YOUR_ACHIEVEMENT_ID_7", 100.0, (bool success) => { if (success == true) { MainMenuScript.multi_score += 300; } });
             }
-            else if (MainMenuScript.multi_score > 3000 && MainMenuScript.multi_score < 3999)
+            else if (MainMenuScript.multi_score >= 3000 && MainMenuScript.multi_score < 4000)
             {
                 Social.ReportProgress("YOUR_ACHIEVEMENT_ID_8", 100.0, (bool success) => { if (success == true) { MainMenuScript.multi_score += 400; } });
             }
-            else if (MainMenuScript.multi_score > 4000 && MainMenuScript.multi_score < 4999)
+            else if (MainMenuScript.multi_score >= 4000 && MainMenuScript.multi_score < 5000)
             {
                 Social.ReportProgress("YOUR_ACHIEVEMENT_ID_9", 100.0, (bool success) => { if (success == true) { MainMenuScript.multi_score += 500; } });
             }

@@ -81,9 +81,9 @@ namespace Scripts.Network
                     if (totalt >= 2.0f)
                     {
                         roll = false;
-                        curDie = Random.Range(0, 5);
+                        curDie = Random.Range(0, 6);
                         die.sprite = Dice[curDie];
-                        curDie1 = Random.Range(0, 5);
+                        curDie1 = Random.Range(0, 6);
                         die1.sprite = Dice1[curDie1];
                         move_enable = true;
                     }

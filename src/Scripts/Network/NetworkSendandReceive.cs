@@ -46,7 +46,7 @@ namespace Scripts.Network
         }
         public static void DicerollReceived(int dice1, int dice2)
         {
-            if (dice1 < 0 || dice1 >= 5 || dice2 < 0 || dice2 >= 5)
+            if (dice1 < 0 || dice1 >= 6 || dice2 < 0 || dice2 >= 6)
             {
                 return;
             }
