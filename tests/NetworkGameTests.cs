@@ -4,7 +4,7 @@ using Scripts.Network;
 using UnityEngine;
 using Xunit;
 
-// Job 8: the network game through the Play Games stand-in, the other phone played by the host.
+// The network game through the Play Games stand-in, the other phone played by the host.
 public class NetworkGameTests : Play
 {
     static void NetworkScene()

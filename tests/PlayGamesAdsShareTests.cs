@@ -2,7 +2,7 @@ using GooglePlayGames;
 using Scripts.Network;
 using Xunit;
 
-// Jobs 7, 9 and 10: Play Games scores and achievements, the ads, and share.
+// Play Games scores and achievements, the ads, and share.
 public class PlayGamesAdsShareTests : Play
 {
     static PlayGamesPlatform Service { get { return PlayGamesPlatform.Instance; } }

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 1 to 6: splash, main menu, the solo game against the computer, pause, the game-screen
+// Splash, main menu, the solo game against the computer, pause, the game-screen
 // buttons and the dancing snakes; then the rules that the solo game rests on.
 public class SoloGameTests : Play
 {
