@@ -93,9 +93,9 @@ public class ChangeTurn : MonoBehaviour {
         MovePlayer.s_turn = false; MovePlayer.l_turn = false;
     }
 
-   public void networkTurnChange(int mandakutthu)
+   public void networkTurnChange(int turn)
     {
-        SetandGetcurpos.w_player = mandakutthu;
+        SetandGetcurpos.w_player = turn;
         StartCoroutine(DelaytoStart());
     }
 }
