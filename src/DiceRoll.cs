@@ -131,7 +131,7 @@ public class DiceRoll : MonoBehaviour
                 comp_obj.transform.position = Vector2.Lerp(comp_obj.transform.position, curswipe, Time.deltaTime);
 
                 //Second dice
-                die1_obj.transform.position = Vector2.Lerp((Vector2)((die1_obj.transform.position - comp_obj.transform.position).normalized * 800f + comp_obj.transform.position), curswipe1, Time.deltaTime);
+                die1_obj.transform.position = Vector2.Lerp((die1_obj.transform.position - comp_obj.transform.position).normalized * 800f + comp_obj.transform.position, curswipe1, Time.deltaTime);
             }
 
             //Move the player based on seccessful roll
@@ -196,7 +196,7 @@ public class DiceRoll : MonoBehaviour
                 comp_obj.transform.position = Vector2.Lerp(comp_obj.transform.position, curswipe, Time.deltaTime);
 
                 //Second dice
-                die1_obj.transform.position = Vector2.Lerp((Vector2)((die1_obj.transform.position - comp_obj.transform.position).normalized * 600f + comp_obj.transform.position), curswipe1, Time.deltaTime);
+                die1_obj.transform.position = Vector2.Lerp((die1_obj.transform.position - comp_obj.transform.position).normalized * 600f + comp_obj.transform.position, curswipe1, Time.deltaTime);
 
             }
 

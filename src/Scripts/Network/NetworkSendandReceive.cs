@@ -27,7 +27,7 @@ namespace Scripts.Network
         public static void SendTurn(int turn)
         {
             byte[] msg = new byte[4];
-            msg[0] = (byte)0;
+            msg[0] = 0;
             msg[1] = (byte)turn;
 
             PlayGamesPlatform.Instance.RealTime.SendMessageToAll(reliable, msg);
@@ -39,7 +39,7 @@ namespace Scripts.Network
         public static void DicerollSend(int dice1, int dice2)
         {
             byte[] msgd = new byte[4];
-            msgd[0] = (byte)1;
+            msgd[0] = 1;
             msgd[1] = (byte)dice1;
             msgd[2] = (byte)dice2;
             PlayGamesPlatform.Instance.RealTime.SendMessageToAll(reliable, msgd);
