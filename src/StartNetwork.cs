@@ -106,7 +106,6 @@ public class StartNetwork : MonoBehaviour {
       names = new string[5];
       Participant myself = PlayGamesPlatform.Instance.RealTime.GetSelf();
       string myname = myself.DisplayName;
-      string[] mapname = new string[3];
         List<Participant> allplayers = PlayGamesPlatform.Instance.RealTime.GetConnectedParticipants();
         foreach (Participant p in allplayers)
         {
