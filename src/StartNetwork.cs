@@ -78,7 +78,7 @@ public class StartNetwork : MonoBehaviour {
 
     public void logOut()
     {
-        SceneManager.LoadScene("MainMenuScene");
+        SceneManager.LoadScene(MainMenuScript.menuscene);
     }
 
 

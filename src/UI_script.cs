@@ -90,7 +90,7 @@ public class UI_script : MonoBehaviour {
 				public void reStart()
 				{
 					// Scene names must match scenes included in the build settings.
-					SceneManager.LoadScene("PlayGround");
+					SceneManager.LoadScene(MainMenuScript.groundscene);
 				}	
 			
 				public void Exit()
@@ -100,12 +100,12 @@ public class UI_script : MonoBehaviour {
 
 				public void Home()
 				{
-					SceneManager.LoadScene("MainMenuScene");
+					SceneManager.LoadScene(MainMenuScript.menuscene);
 				}
 
 				public void NWHome()
 				{
-					SceneManager.LoadScene("NetworkPlayGround");
+					SceneManager.LoadScene(MainMenuScript.net_menu_scene);
 				}
 
 				public void NoExit()
